@@ -112,14 +112,14 @@ namespace BrireTor
                         }
                     }
 
-                    // Advanced before the break, so the next call starts on the cell after the
-                    // match.
-                    index++;
-
+                    // Left on the match before the break, so the next call starts on the cell
+                    // after it.
                     if (found == true)
                     {
                         break;
                     }
+
+                    index++;
                 }
 
                 if (found == true)

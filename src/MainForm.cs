@@ -14,6 +14,8 @@ namespace BrireTor
         private MenuStrip menuStrip;
         private ToolStripMenuItem fileToolStripMenuItem;
         private ToolStripMenuItem openToolStripMenuItem;
+        private ToolStripMenuItem editToolStripMenuItem;
+        private ToolStripMenuItem findAndReplaceToolStripMenuItem;
         private ToolStripMenuItem toolsToolStripMenuItem;
         private ToolStripMenuItem urlEncodeToolStripMenuItem;
         private ToolStripMenuItem capitaliseToolStripMenuItem;
@@ -34,6 +36,8 @@ namespace BrireTor
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.editToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.findAndReplaceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.urlEncodeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.capitaliseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -47,6 +51,7 @@ namespace BrireTor
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
+            this.editToolStripMenuItem,
             this.toolsToolStripMenuItem});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = "menuStrip";
@@ -67,6 +72,22 @@ namespace BrireTor
             this.openToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
             this.openToolStripMenuItem.Text = "&Open...";
             this.openToolStripMenuItem.Click += new System.EventHandler(this.openToolStripMenuItem_Click);
+            // 
+            // editToolStripMenuItem
+            // 
+            this.editToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.findAndReplaceToolStripMenuItem});
+            this.editToolStripMenuItem.Name = "editToolStripMenuItem";
+            this.editToolStripMenuItem.Size = new System.Drawing.Size(39, 20);
+            this.editToolStripMenuItem.Text = "&Edit";
+            // 
+            // findAndReplaceToolStripMenuItem
+            // 
+            this.findAndReplaceToolStripMenuItem.Enabled = false;
+            this.findAndReplaceToolStripMenuItem.Name = "findAndReplaceToolStripMenuItem";
+            this.findAndReplaceToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
+            this.findAndReplaceToolStripMenuItem.Text = "&Find and Replace...";
+            this.findAndReplaceToolStripMenuItem.Click += new System.EventHandler(this.findAndReplaceToolStripMenuItem_Click);
             // 
             // toolsToolStripMenuItem
             // 
@@ -167,8 +188,19 @@ namespace BrireTor
             // Bound straight to the DataTable, as Tools and FindReplacer cast it back.
             myDataGridView.DataSource = Tools.Validate(myDataTable);
 
+            findAndReplaceToolStripMenuItem.Enabled = true;
             urlEncodeToolStripMenuItem.Enabled = true;
             capitaliseToolStripMenuItem.Enabled = true;
+        }
+
+        /// <summary>
+        /// Open Find and Replace without blocking, so cells can still be picked in the grid.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void findAndReplaceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new FindReplaceForm(myDataGridView).Show(this);
         }
 
         /// <summary>
