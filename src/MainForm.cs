@@ -2,8 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
+using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Web;
 
 namespace BrireTor
 {
@@ -14,12 +16,14 @@ namespace BrireTor
         private MenuStrip menuStrip;
         private ToolStripMenuItem fileToolStripMenuItem;
         private ToolStripMenuItem openToolStripMenuItem;
+        private ToolStripMenuItem exportAsHtmlToolStripMenuItem;
         private ToolStripMenuItem editToolStripMenuItem;
         private ToolStripMenuItem findAndReplaceToolStripMenuItem;
         private ToolStripMenuItem toolsToolStripMenuItem;
         private ToolStripMenuItem urlEncodeToolStripMenuItem;
         private ToolStripMenuItem capitaliseToolStripMenuItem;
         private OpenFileDialog openFileDialog;
+        private SaveFileDialog saveFileDialog;
         private DataGridView myDataGridView;
 
         protected override void Dispose(bool disposing)
@@ -36,12 +40,14 @@ namespace BrireTor
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportAsHtmlToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.findAndReplaceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.urlEncodeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.capitaliseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
+            this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             this.myDataGridView = new System.Windows.Forms.DataGridView();
             this.menuStrip.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.myDataGridView)).BeginInit();
@@ -61,7 +67,8 @@ namespace BrireTor
             // fileToolStripMenuItem
             // 
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.openToolStripMenuItem});
+            this.openToolStripMenuItem,
+            this.exportAsHtmlToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
             this.fileToolStripMenuItem.Text = "&File";
@@ -72,6 +79,14 @@ namespace BrireTor
             this.openToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
             this.openToolStripMenuItem.Text = "&Open...";
             this.openToolStripMenuItem.Click += new System.EventHandler(this.openToolStripMenuItem_Click);
+            // 
+            // exportAsHtmlToolStripMenuItem
+            // 
+            this.exportAsHtmlToolStripMenuItem.Enabled = false;
+            this.exportAsHtmlToolStripMenuItem.Name = "exportAsHtmlToolStripMenuItem";
+            this.exportAsHtmlToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
+            this.exportAsHtmlToolStripMenuItem.Text = "Export as &HTML...";
+            this.exportAsHtmlToolStripMenuItem.Click += new System.EventHandler(this.exportAsHtmlToolStripMenuItem_Click);
             // 
             // editToolStripMenuItem
             // 
@@ -117,6 +132,10 @@ namespace BrireTor
             // openFileDialog
             // 
             this.openFileDialog.Filter = "CSV files (*.csv)|*.csv|All files (*.*)|*.*";
+            // 
+            // saveFileDialog
+            // 
+            this.saveFileDialog.Filter = "HTML files (*.html)|*.html|All files (*.*)|*.*";
             // 
             // myDataGridView
             // 
@@ -188,9 +207,50 @@ namespace BrireTor
             // Bound straight to the DataTable, as Tools and FindReplacer cast it back.
             myDataGridView.DataSource = Tools.Validate(myDataTable);
 
+            exportAsHtmlToolStripMenuItem.Enabled = true;
             findAndReplaceToolStripMenuItem.Enabled = true;
             urlEncodeToolStripMenuItem.Enabled = true;
             capitaliseToolStripMenuItem.Enabled = true;
+        }
+
+        /// <summary>
+        /// Export the table as a styled HTML page, saved where the user chooses.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void exportAsHtmlToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Commits a cell still being edited, so the page holds what the grid shows.
+            myDataGridView.EndEdit();
+
+            DataTable myDataTable = (DataTable)myDataGridView.DataSource;
+            StringBuilder table = new StringBuilder();
+
+            // The export styles address "thead td" for the headings and "tr td" for the cells.
+            table.Append("<table>\n<thead><tr>");
+            foreach (DataColumn column in myDataTable.Columns)
+            {
+                table.Append("<td>" + HttpUtility.HtmlEncode(column.ColumnName) + "</td>");
+            }
+            table.AppendLine("</tr></thead>");
+
+            foreach (DataRow row in myDataTable.Rows)
+            {
+                table.Append("<tr>");
+                foreach (object value in row.ItemArray)
+                {
+                    table.Append("<td>" + HttpUtility.HtmlEncode(value.ToString()) + "</td>");
+                }
+                table.AppendLine("</tr>");
+            }
+            table.Append("</table>");
+
+            ExportHtmlForm exportForm = new ExportHtmlForm(table.ToString());
+
+            if (exportForm.ShowDialog() == DialogResult.OK && saveFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                Tools.SaveTextFile(saveFileDialog.FileName, exportForm.HTML);
+            }
         }
 
         /// <summary>
