@@ -125,6 +125,8 @@ namespace BrireTor
                 // colour panel.
                 this.StyleSheet = editCssForm.NewStyle;
             }
+
+            editCssForm.Dispose();
         }
 
         private void exportButton_Click(object sender, EventArgs e)

@@ -187,8 +187,10 @@ namespace BrireTor
             int counter = 0;
             FoundItem item;
 
-            // Find resumes from findIndex, so each call moves forward through the table. The loop
-            // ends when Find returns null, and that also resets findIndex to 0.
+            // Starts from the top whatever Find Next did before; each Find call then moves forward
+            // through the table. The loop ends when Find returns null, which resets findIndex to 0.
+            findIndex = 0;
+
             while ((item = Find(theOld, matchCase, matchField)) != null)
             {
                 foreach (DataGridViewCell cell in myDataGridView.SelectedCells)
@@ -197,8 +199,14 @@ namespace BrireTor
                 }
 
                 myDataGridView.Rows[item.Row].Cells[item.Col].Selected = true;
+                string before = myDataGridView.Rows[item.Row].Cells[item.Col].Value.ToString();
                 Replace(theOld, theNew);
-                counter++;
+
+                // Replace matches case even when Find did not, so a found cell may be left as it was.
+                if (myDataGridView.Rows[item.Row].Cells[item.Col].Value.ToString() != before)
+                {
+                    counter++;
+                }
             }
 
             return counter;

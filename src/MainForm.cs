@@ -251,6 +251,8 @@ namespace BrireTor
             {
                 Tools.SaveTextFile(saveFileDialog.FileName, exportForm.HTML);
             }
+
+            exportForm.Dispose();
         }
 
         /// <summary>
@@ -276,7 +278,9 @@ namespace BrireTor
 
         private void capitaliseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new CapitaliseForm(myDataGridView).ShowDialog();
+            CapitaliseForm capitaliseForm = new CapitaliseForm(myDataGridView);
+            capitaliseForm.ShowDialog();
+            capitaliseForm.Dispose();
         }
     }
 }

@@ -139,6 +139,8 @@ namespace BrireTor
                 }
             }
 
+            form.Dispose();
+
             return result;
         }
 

@@ -99,6 +99,10 @@ namespace BrireTor.Tests
             using (User user = new User())
             {
                 Form form = OpenFindReplace(user, "A,B,C\nx,x,y\ny,x,x\n", "x", "z");
+
+                // Replace All starts from the top, not from where Find Next stopped.
+                User.Control<Button>(form, "findNextButton").PerformClick();
+                User.Control<Button>(form, "findNextButton").PerformClick();
                 user.AnswerMessage(messages);
 
                 User.Control<Button>(form, "replaceAllButton").PerformClick();
