@@ -151,8 +151,7 @@ namespace BrireTor
         /// <returns></returns>
         public int UrlEncode()
         {
-            return Transform(TransformMethod.URL_ENCODE)
-;
+            return Transform(TransformMethod.URL_ENCODE);
         }
 
 
@@ -172,8 +171,6 @@ namespace BrireTor
         private int Transform(TransformMethod transformMethod)
         {
             int counter = 0;
-
-            DataTable myDataTable = (DataTable)myDataGridView.DataSource;
 
             bool processSelectedCellsOnly = false;
 
@@ -276,7 +273,7 @@ namespace BrireTor
             try
             {
                 // Opens the file with the application the shell associates with its extension.
-                Process pr = Process.Start(Filename);
+                Process.Start(Filename);
             }
             catch (Exception e)
             {
