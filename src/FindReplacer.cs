@@ -44,7 +44,7 @@ namespace BrireTor
 
             // findIndex is a 1-based linear cell position, counted row by row. With 4 columns,
             // index 5 gives ceiling(5/4)-1 = row 1, and 5 % 4 = 1, less one, gives column 0.
-            fieldRow = Convert.ToInt32(Math.Ceiling((decimal)index / (decimal)myDataTable.Columns.Count)) - 1;
+            fieldRow = Convert.ToInt32(Math.Ceiling((decimal)index / myDataTable.Columns.Count)) - 1;
 
             for (; fieldRow < myDataTable.Rows.Count; fieldRow++)
             {
