@@ -44,7 +44,9 @@ namespace BrireTor.Tests
 
             // Without a desktop opener the page is saved but not opened.
             Assert.StartsWith("File saved, however unable to open.", messages.Single());
-            return File.ReadAllText(fileName);
+            string page = File.ReadAllText(fileName);
+            File.Delete(fileName);
+            return page;
         }
 
         [Fact]

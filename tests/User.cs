@@ -21,6 +21,7 @@ namespace BrireTor.Tests
     {
         private readonly Queue<KeyValuePair<string, Action<Form>>> steps = new Queue<KeyValuePair<string, Action<Form>>>();
         private readonly Timer timer = new Timer { Interval = 100 };
+        private readonly List<string> csvFiles = new List<string>();
         private int waited;
         private bool timedOut;
 
@@ -77,6 +78,7 @@ namespace BrireTor.Tests
         {
             string fileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
             File.WriteAllText(fileName, csv);
+            csvFiles.Add(fileName);
             return AnswerFile(fileName);
         }
 
@@ -141,6 +143,7 @@ namespace BrireTor.Tests
         {
             timer.Dispose();
             Main.Dispose();
+            csvFiles.ForEach(File.Delete);
             Assert.False(timedOut || steps.Count > 0, "A window was not answered, or an expected one never came.");
         }
     }
